@@ -48,8 +48,6 @@ namespace Mongoose.Ews.Server.Data
 
         public string Address { get; set; }
 
-        public string Realm { get; set; }
-
         public string Username { get; set; }
 
         public string Password { get; set; }
@@ -120,7 +118,7 @@ namespace Mongoose.Ews.Server.Data
                     throw new ApplicationException($"An EWS server named '{serverName}' exists already.");
                 }
 
-                var server = new EwsServer { Name = serverName, Address = address, Realm = realm, Username = username, Password = password, ServiceHostAssembly = serviceHostAssembly, ServiceHostType = serviceHostType };
+                var server = new EwsServer { Name = serverName, Address = address, Username = username, Password = password, ServiceHostAssembly = serviceHostAssembly, ServiceHostType = serviceHostType };
                 Servers.Add(serverName ?? string.Empty, server);
                 return new EwsServerDataAdapter(server);
             }
@@ -202,11 +200,8 @@ namespace Mongoose.Ews.Server
     {
         protected EwsServiceHost(Type serviceType, EwsServer serverConfiguration)
         {
-            this.ServiceType = serviceType;
             this.ServerAddress = serverConfiguration.Address;
         }
-
-        public Type ServiceType { get; }
 
         public string ServerAddress { get; }
 

@@ -25,7 +25,8 @@ namespace RmsApi
             var app = WebApplication.CreateBuilder(args).Build();
             var dataFile = app.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "rms-data.json");
             var tokens = new ConcurrentDictionary<string, DateTimeOffset>();
-            JsonArray Records(string name) => JsonNode.Parse(File.ReadAllText(dataFile))[name].AsArray();
+            JsonNode Data() => JsonNode.Parse(File.ReadAllText(dataFile));
+            JsonArray Records(string name) => Data()[name].AsArray();
 
             app.Use(async (context, next) =>
             {
@@ -41,8 +42,9 @@ namespace RmsApi
 
             app.MapPost("/authToken", (JsonObject body) =>
             {
-                var agent = Records("agents").FirstOrDefault(a => Same(a["agentId"], body["agentId"]) && Same(a["agentPassword"], body["agentPassword"]));
-                var client = Records("clients").FirstOrDefault(c => Same(c["clientId"], body["clientId"]) && Same(c["clientPassword"], body["clientPassword"]));
+                var data = Data();
+                var agent = data["agents"].AsArray().FirstOrDefault(a => Same(a["agentId"], body["agentId"]) && Same(a["agentPassword"], body["agentPassword"]));
+                var client = data["clients"].AsArray().FirstOrDefault(c => Same(c["clientId"], body["clientId"]) && Same(c["clientPassword"], body["clientPassword"]));
                 if (agent == null || client == null)
                 {
                     return Results.Unauthorized();
