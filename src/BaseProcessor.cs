@@ -224,6 +224,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             }
 
             this._dataAdapter?.Dispose();
+            this.client.Dispose();
 
             this._disposed = true;
         }

@@ -23,7 +23,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
     [ConfigurationDefaults("RMS Occupancy Setup Processor", "Pulls data from RMS Cloud server and populates the list of properties and its assosciated areas in EBO")]
     public class RmsOccupancySetUpProcessor : BaseProcessor
     {
-        private List<Prompt> _prompts;
+        private List<Prompt> _prompts = new List<Prompt>();
         public PvRmsPropertiesList PvRmsPropertiesList;
         public PvRmsGuestUsersList PvRmsGuestUsersList;
         public RmsOccupancySetUpProcessor()
@@ -103,6 +103,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             catch (Exception ex)
             {
                 Logger.LogError(LogCategory.Processor, new object[] { "Error with fetching Guest user details " + ex.Message });
+                throw;
             }
         }
 
@@ -125,7 +126,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
                 }
 
 
-                List<RmsProperty> filteredProperties = allRmsProperty.Where(x => x.ClientId == RmsCloudConnectConfiguration.ClientId).ToList();
+                List<RmsProperty> filteredProperties = allRmsProperty.Where(x => x.ClientId == RmsCloudConnectConfiguration.ClientId && allowedProperties.Any(a => a.ClientId == x.ClientId)).ToList();
 
                 foreach (RmsProperty rmsProperty in filteredProperties)
                 {
@@ -139,6 +140,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             catch (Exception ex)
             {
                 Logger.LogError(LogCategory.Processor, new object[] { "Error with fetching or processing property details " + ex.Message });
+                throw;
             }
         }
 
@@ -183,6 +185,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             catch (Exception ex)
             {
                 Logger.LogError(LogCategory.Processor, string.Format("Error with fetching area or saving property details Name = {0}, Id ={1},error ={2}", rmsProperty.Name, rmsProperty.Id, ex.Message));
+                throw;
             }
         }
 

@@ -182,7 +182,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                     throw new ArgumentException($"'{nameof(areasId)}' cannot be null or whitespace.", nameof(areasId));
                 }
 
-                string reservationUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/areas";
+                string reservationUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/areas?propertyId={propertiesId}&id={areasId}";
                 var reservations = await SendRequestAsync<List<RmsArea>>(reservationUrl, HttpMethod.Get, "");
                 return reservations;
             }

@@ -48,7 +48,7 @@ namespace Mongoose.Process
         /// <returns>The prompts of the run.</returns>
         public IEnumerable<Prompt> Execute()
         {
-            return this.Execute_Subclass() ?? new List<Prompt>();
+            return this.Execute_Subclass();
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace RmsApi
                 Page(Records("properties").Where(p => Asked(p["id"], request.Query["id"])), request));
 
             app.MapGet("/areas", (HttpRequest request) =>
-                Page(Records("areas").Where(a => Asked(a["propertyId"], request.Query["propertyId"])), request));
+                Page(Records("areas").Where(a => Asked(a["propertyId"], request.Query["propertyId"]) && Asked(a["id"], request.Query["id"])), request));
 
             app.MapPost("/areas/search", (JsonObject body, HttpRequest request) =>
                 Page(Records("areas").Where(a => In(a["propertyId"], body["propertyIds"]) && In(a["cleanStatus"], body["cleanStatuses"])), request));

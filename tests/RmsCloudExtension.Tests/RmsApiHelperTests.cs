@@ -32,6 +32,7 @@ namespace RmsCloudExtension.Tests
             var areas = await helper.GetRmsAreas(12);
             Assert.Equal(Enumerable.Range(1000, 150).Select(id => (long)id), areas.Select(a => a.Id));
             Assert.Equal(new long[] { 100, 200 }, (await helper.GetOccupiedAreas(new List<long> { 10, 12, 20 }, "basic")).Select(a => a.Id));
+            Assert.Equal(101, Assert.Single(await helper.GetRmsreservationsFilteredByAreaIds("10", "101")).Id);
             await Assert.ThrowsAsync<OperationCanceledException>(() => helper.GetRmsreservationsFilteredByAreaIds("10", " "));
         }
 
