@@ -88,8 +88,8 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
         {
             try
             {
-                List<RmsGuestUser> rmsGuest = rmsApiHelper.GetRmsGuestUsersList(propertyIds).Result;
-                foreach (var guest in rmsGuest)
+                List<RmsGuestUser> rmsGuests = rmsApiHelper.GetRmsGuestUsersList(propertyIds).Result;
+                foreach (var guest in rmsGuests)
                 {
                     PvRmsGuestUsersList.RmsGuestUsersList.Add(new RmsGuestUserLite()
                     {
@@ -117,16 +117,16 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
                     return;
                 }
 
-                List<RmsProperty> allRmsProperty = rmsApiHelper.GetRmsProperties(RmsCloudConnectConfiguration.ClientId).Result;
+                List<RmsProperty> allRmsProperties = rmsApiHelper.GetRmsProperties(RmsCloudConnectConfiguration.ClientId).Result;
 
-                if (!allRmsProperty.HasValue())
+                if (!allRmsProperties.HasValue())
                 {
                     Logger.LogInfo(LogCategory.Processor, new object[] { "No Property detials found" });
                     return;
                 }
 
 
-                List<RmsProperty> filteredProperties = allRmsProperty.Where(x => x.ClientId == RmsCloudConnectConfiguration.ClientId && allowedProperties.Any(a => a.ClientId == x.ClientId)).ToList();
+                List<RmsProperty> filteredProperties = allRmsProperties.Where(x => x.ClientId == RmsCloudConnectConfiguration.ClientId && allowedProperties.Any(a => a.ClientId == x.ClientId)).ToList();
 
                 foreach (RmsProperty rmsProperty in filteredProperties)
                 {

@@ -9,22 +9,22 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
 {
     public class BaseApiHelper
     {
-        private readonly RmsApiConfigOptions rMSApiConfigOptions;
+        private readonly RmsApiConfigOptions rmsApiConfigOptions;
         protected readonly HttpClient client;
         private readonly AuthHelper authHelper;
         public RmsApiConfigOptions RMSApiConfigOptions
         {
-            get { return rMSApiConfigOptions; }
+            get { return rmsApiConfigOptions; }
         }
         protected AuthHelper AuthHelper
         {
             get { return authHelper; }
         }
-        public BaseApiHelper(RmsApiConfigOptions rMSApiConfigOptions, HttpClient client)
+        public BaseApiHelper(RmsApiConfigOptions rmsApiConfigOptions, HttpClient client)
         {
-            this.rMSApiConfigOptions = rMSApiConfigOptions;
+            this.rmsApiConfigOptions = rmsApiConfigOptions;
             this.client = client;
-            authHelper = new AuthHelper(rMSApiConfigOptions.ClientConnectCredential, client, $"{rMSApiConfigOptions.RMSApiBaseUrl}/authToken");
+            authHelper = new AuthHelper(rmsApiConfigOptions.ClientConnectCredential, client, $"{rmsApiConfigOptions.RMSApiBaseUrl}/authToken");
         }
         protected async Task<T> SendRequestAsync<T>(string endpoint, HttpMethod action, string reqBody)
         {

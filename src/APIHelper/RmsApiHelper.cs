@@ -13,7 +13,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
 {
     public class RmsApiHelper : BaseApiHelper
     {
-        public RmsApiHelper(RmsApiConfigOptions rMSApiConfigOptions, HttpClient client ) : base(rMSApiConfigOptions, client)
+        public RmsApiHelper(RmsApiConfigOptions rmsApiConfigOptions, HttpClient client) : base(rmsApiConfigOptions, client)
         {
         }
         public async Task<List<AllowedProperty>> GetAllowedProperties()
@@ -29,8 +29,8 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
         {
             try
             {
-                string reservationUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/properties";
-                var properties = await SendRequestAsync<List<RmsProperty>>(reservationUrl, HttpMethod.Get, "");
+                string propertiesUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/properties";
+                var properties = await SendRequestAsync<List<RmsProperty>>(propertiesUrl, HttpMethod.Get, "");
                 if (clientId != 0)
                 {
                     properties = properties.Where(prop => prop.ClientId == clientId && !prop.Inactive).ToList();
@@ -58,9 +58,9 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                     throw new ArgumentNullException("propertyId");
                 }
 
-                string reservationUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/properties?id=" + propertyId;
-                var reservations = await SendRequestAsync<List<RmsProperty>>(reservationUrl, HttpMethod.Get, "");
-                return reservations;
+                string propertyUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/properties?id=" + propertyId;
+                var properties = await SendRequestAsync<List<RmsProperty>>(propertyUrl, HttpMethod.Get, "");
+                return properties;
             }
             catch (Exception ex)
             {
@@ -182,9 +182,9 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                     throw new ArgumentException($"'{nameof(areasId)}' cannot be null or whitespace.", nameof(areasId));
                 }
 
-                string reservationUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/areas?propertyId={propertiesId}&id={areasId}";
-                var reservations = await SendRequestAsync<List<RmsArea>>(reservationUrl, HttpMethod.Get, "");
-                return reservations;
+                string areasUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/areas?propertyId={propertiesId}&id={areasId}";
+                var areas = await SendRequestAsync<List<RmsArea>>(areasUrl, HttpMethod.Get, "");
+                return areas;
             }
             catch (Exception ex)
             {
