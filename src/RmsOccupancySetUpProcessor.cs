@@ -66,7 +66,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             }
             catch (Exception ex)
             {
-                Logger.LogError(LogCategory.Processor, new object[] { "Error with end point: {0}", ex });
+                Logger.LogError(LogCategory.Processor, "Error with end point: {0}", ex);
                 throw;
             }
             return _prompts;
@@ -102,7 +102,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             }
             catch (Exception ex)
             {
-                Logger.LogError(LogCategory.Processor, new object[] { "Error with fetching Guest user details " + ex.Message });
+                Logger.LogError(LogCategory.Processor, "Error with fetching Guest user details " + ex.Message);
                 throw;
             }
         }
@@ -113,7 +113,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             {
                 if (!allowedProperties.HasValue())
                 {
-                    Logger.LogInfo(LogCategory.Processor, new object[] { "No Property detials found" });
+                    Logger.LogInfo(LogCategory.Processor, "No Property detials found");
                     return;
                 }
 
@@ -121,7 +121,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
 
                 if (!allRmsProperties.HasValue())
                 {
-                    Logger.LogInfo(LogCategory.Processor, new object[] { "No Property detials found" });
+                    Logger.LogInfo(LogCategory.Processor, "No Property detials found");
                     return;
                 }
 
@@ -139,7 +139,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             }
             catch (Exception ex)
             {
-                Logger.LogError(LogCategory.Processor, new object[] { "Error with fetching or processing property details " + ex.Message });
+                Logger.LogError(LogCategory.Processor, "Error with fetching or processing property details " + ex.Message);
                 throw;
             }
         }
@@ -150,7 +150,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
             {
                 var folderAltId = string.Format("{0}/{1}", rmsProperty.ClientId, rmsProperty.Id);
 
-                var propertyFolder = EwsHelperMethods.CreateFolderIfNotExists(DataAdapter, folderRoot, rmsProperty.Name, folderAltId ?? "");
+                var propertyFolder = EwsHelperMethods.CreateFolderIfNotExists(DataAdapter, folderRoot, rmsProperty.Name, folderAltId);
                 if (propertyFolder != null)
                 {
                     EwsHelperMethods.AddOrUpdateValueItem(DataAdapter, propertyFolder, EwsValueTypeEnum.String, "PropertyName", rmsProperty.Name);
@@ -193,7 +193,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension
         {
             if (!rmsAreas.HasValue())
             {
-                Logger.LogInfo(LogCategory.Processor, new object[] { "No Area detials found for " + parentFolder.Name });
+                Logger.LogInfo(LogCategory.Processor, "No Area detials found for " + parentFolder.Name);
                 return;
             }
             try

@@ -32,9 +32,8 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
             {
                 if (await AuthHelper.CheckTokenValidity())
                 {
-                    var authToken = AuthHelper?.GetTokenData().Token;
                     var request = new HttpRequestMessage(action, endpoint);
-                    request.Headers.Add("authToken", authToken);
+                    request.Headers.Add("authToken", AuthHelper.GetTokenData().Token);
                     if (!string.IsNullOrEmpty(reqBody))
                     {
                         request.Content = new StringContent(reqBody, Encoding.UTF8, "application/json");
@@ -42,8 +41,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
 
                     var response = await client.SendAsync(request);
                     response.EnsureSuccessStatusCode();
-                    var resData = JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
-                    return resData;
+                    return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
 
                 }
                 else

@@ -59,8 +59,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 }
 
                 string propertyUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/properties?id=" + propertyId;
-                var properties = await SendRequestAsync<List<RmsProperty>>(propertyUrl, HttpMethod.Get, "");
-                return properties;
+                return await SendRequestAsync<List<RmsProperty>>(propertyUrl, HttpMethod.Get, "");
             }
             catch (Exception ex)
             {
@@ -79,8 +78,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 while (fetchedCount > 0)
                 {
                     var query = $"&offset={offset}&limit={limit}";
-                    var sresUrl = areasUrl + query;
-                    var res = await SendRequestAsync<List<RmsArea>>(sresUrl, HttpMethod.Get, "");
+                    var res = await SendRequestAsync<List<RmsArea>>(areasUrl + query, HttpMethod.Get, "");
                     if (res.Count == 0)
                     {
                         break;
@@ -106,10 +104,8 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 var payLoad = new RmsReservationReq { AreaIds = areaIds, PropertyIds = propertyIds, ListOfStatus=new List<string>{ "arrived", "ownerOccupied" } };
                 if (fetcOnlyRecentBookings)
                 {  
-                    var from = TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow.AddMinutes(-3), tz).ToString("yyyy-MM-dd HH:mm:ss");
-                    var to = TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow.AddMinutes(1), tz).ToString("yyyy-MM-dd HH:mm:ss");
-                    payLoad.ArriveFrom = from;
-                    payLoad.ArriveTo = to;
+                    payLoad.ArriveFrom = TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow.AddMinutes(-3), tz).ToString("yyyy-MM-dd HH:mm:ss");
+                    payLoad.ArriveTo = TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow.AddMinutes(1), tz).ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 string reservationUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/reservations/search?modelType=" + modelType;
                 int limit = 100;
@@ -119,8 +115,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 while (fetchedCount > 0)
                 {
                     var query = $"&offset={offset}&limit={limit}";
-                    var sresUrl = reservationUrl + query;
-                    var res = await SendRequestAsync<List<RmsReservation>>(sresUrl, HttpMethod.Post, JsonConvert.SerializeObject(payLoad));
+                    var res = await SendRequestAsync<List<RmsReservation>>(reservationUrl + query, HttpMethod.Post, JsonConvert.SerializeObject(payLoad));
                     if (res.Count == 0)
                     {
                         break;
@@ -150,8 +145,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 while (fetchedCount > 0)
                 {
                     var query = $"&offset={offset}&limit={limit}";
-                    var sresUrl = occupiedAreaUrl + query;
-                    var res = await SendRequestAsync<List<RmsArea>>(sresUrl, HttpMethod.Post, reqBody);
+                    var res = await SendRequestAsync<List<RmsArea>>(occupiedAreaUrl + query, HttpMethod.Post, reqBody);
                     if (res.Count == 0)
                     {
                         break;
@@ -183,8 +177,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 }
 
                 string areasUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/areas?propertyId={propertiesId}&id={areasId}";
-                var areas = await SendRequestAsync<List<RmsArea>>(areasUrl, HttpMethod.Get, "");
-                return areas;
+                return await SendRequestAsync<List<RmsArea>>(areasUrl, HttpMethod.Get, "");
             }
             catch (Exception ex)
             {
@@ -205,8 +198,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 while (fetchedCount > 0)
                 {
                     var query = $"&offset={offset}&limit={limit}";
-                    var sresUrl = guestsUrl + query;
-                    var res = await SendRequestAsync<List<RmsGuestUser>>(sresUrl, HttpMethod.Post, reqBody);
+                    var res = await SendRequestAsync<List<RmsGuestUser>>(guestsUrl + query, HttpMethod.Post, reqBody);
                     if (res.Count == 0)
                     {
                         break;
@@ -236,8 +228,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 while (fetchedCount > 0)
                 {
                     var query = $"&offset={offset}&limit={limit}";
-                    var sresUrl = guestsUrl + query;
-                    var res = await SendRequestAsync<List<RmsGuestUser>>(sresUrl, HttpMethod.Post, reqBody);
+                    var res = await SendRequestAsync<List<RmsGuestUser>>(guestsUrl + query, HttpMethod.Post, reqBody);
                     if (res.Count == 0)
                     {
                         break;
