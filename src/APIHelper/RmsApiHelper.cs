@@ -73,7 +73,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 string areasUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/areas?propertyId={propertyId}";
                 int limit = 100;
                 int offset = 0;
-                int fetchedCount = 100;
+                int fetchedCount = limit;
                 List<RmsArea> rmsAreas = new List<RmsArea>();
                 while (fetchedCount > 0)
                 {
@@ -110,7 +110,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 string reservationUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/reservations/search?modelType=" + modelType;
                 int limit = 100;
                 int offset = 0;
-                int fetchedCount = 100;
+                int fetchedCount = limit;
                 List<RmsReservation> rmsReservations = new List<RmsReservation>();
                 while (fetchedCount > 0)
                 {
@@ -140,7 +140,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 string occupiedAreaUrl =$"{RMSApiConfigOptions.RMSApiBaseUrl}/areas/search?modelType=" + modelType;
                 int limit = 100;
                 int offset = 0;
-                int fetchedCount = 100;
+                int fetchedCount = limit;
                 var rmsAreas = new List<RmsArea>();
                 while (fetchedCount > 0)
                 {
@@ -193,7 +193,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 string guestsUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/guests/search?modelType=lite";
                 int limit = 100;
                 int offset = 0;
-                int fetchedCount = 100;
+                int fetchedCount = limit;
                 var rmsGuestUsers = new List<RmsGuestUser>();
                 while (fetchedCount > 0)
                 {
@@ -223,7 +223,7 @@ namespace BRARETIA.SmartConnector.RmsCloudExtension.APIHelper
                 string guestsUrl = $"{RMSApiConfigOptions.RMSApiBaseUrl}/guests/search?modelType=lite";
                 int limit = 100;
                 int offset = 0;
-                int fetchedCount = 100;
+                int fetchedCount = limit;
                 var rmsGuestUsers = new List<RmsGuestUser>();
                 while (fetchedCount > 0)
                 {
